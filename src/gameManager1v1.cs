@@ -40,6 +40,7 @@ public class gameManager1v1 : MonoBehaviour {
 			if (gameOver) {
 				// gameOver stays true afterwards, so this is scheduled once per scene.
 				Invoke("goToNextRound", 3);
+				if (players.Count == 0) return;
 				round = Resources.Load("Images/Rounds/" + players[0].gameObject.name + "wins") as Texture;
 				GameObject center = Instantiate(output, GameObject.Find("Canvas").transform);
 				center.GetComponent<RectTransform>().localPosition = new Vector3(0, 0, 0);
@@ -50,10 +51,10 @@ public class gameManager1v1 : MonoBehaviour {
 
 	public void goToNextRound() {
 		//if the winner already won a round:
-		if (PlayerPrefs.HasKey(players[0].gameObject.name)) {
+		if (players.Count == 1 && PlayerPrefs.HasKey(players[0].gameObject.name)) {
 			UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
 		} else {
-			PlayerPrefs.SetString(players[0].gameObject.name, "win");
+			if (players.Count == 1) PlayerPrefs.SetString(players[0].gameObject.name, "win");
 			if (roundNumber == 3) {
 				UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
 			} else {
